@@ -10,12 +10,7 @@ namespace CommandPattern.Helpers
         /// </summary>
         public static bool FieldExists(SPList list, string fieldName)
         {
-            var fieldExists = false;
-            if (list.Fields.ContainsField(fieldName))
-            {
-                fieldExists = true;
-            }
-            return fieldExists;
+            return list.Fields.ContainsField(fieldName);
         }
 
         /// <summary>
